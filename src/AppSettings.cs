@@ -1,0 +1,3 @@
+namespace Velreza.Gitnautica.Settings.Domain;
+
+public sealed record AppSettings;
