@@ -11,8 +11,8 @@ public interface IGetSettings
 public interface ISaveSettings
 {
     /// <summary>
-    /// Spelled fully qualified because the generic Result&lt;T&gt; from the same namespace is also
-    /// in scope; the bare name would be ambiguous here.
+    /// Spelled fully qualified because inside Velreza.* the bare name finds the namespace
+    /// Velreza.Result before the type.
     /// </summary>
     Task<Velreza.Result.Result> ExecuteAsync(AppSettings settings, CancellationToken cancellationToken = default);
 }
